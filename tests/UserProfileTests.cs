@@ -7,11 +7,13 @@ namespace TELTATRO.LiveHelpCommonKit.Tests
 {
 	public class UserProfileTests
 	{
+		private static readonly string smFeedbackServer = "http://localhost:8089/Pulse";
+
 		private static UserProfile LoadProfile(string xml)
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(xml);
-			UserProfile profile = new UserProfile("http://localhost:8089/Pulse");
+			UserProfile profile = new UserProfile(smFeedbackServer);
 			profile.Load(doc);
 			return profile;
 		}
@@ -58,7 +60,7 @@ namespace TELTATRO.LiveHelpCommonKit.Tests
 			UserProfile profile = LoadProfile("<FeedbackUserProfile><Item Name=\"Username\" Value=\"ann\" /><Item Name=\"UILanguageOrder\" Value=\"de;en\" /></FeedbackUserProfile>");
 			profile.WriteToRegistry();
 
-			UserProfile loaded = new UserProfile("http://localhost:8089/Pulse");
+			UserProfile loaded = new UserProfile(smFeedbackServer);
 			loaded.Items["Username"] = "stale";
 			loaded.LoadFromRegistry();
 			Assert.Equal("ann", loaded.GetItem("Username"));
