@@ -55,8 +55,7 @@ namespace TELTATRO.LiveHelpCommonKit
 		{
 			using (Registry reg = GetRegistry())
 			{
-				string[] names = reg.GetValueNames();
-				foreach (string name in names)
+				foreach (string name in reg.GetValueNames())
 				{
 					Items[name] = reg.GetString(name, null);
 				}
@@ -100,12 +99,11 @@ namespace TELTATRO.LiveHelpCommonKit
 			XmlNode docRoot = doc.DocumentElement;
 			foreach (var pair in Items)
 			{
-				string key = pair.Key;
 				// Values are stripped to characters allowed in XML so the attribute can be
 				// written.
 				string val = StringHelpers.ToValidXmlCharacters(pair.Value);
 				XmlNode item = docRoot.AddChild("Item");
-				item.SetAttributeString("Name", key);
+				item.SetAttributeString("Name", pair.Key);
 				item.SetAttributeString("Value", val);
 			}
 			return doc;
