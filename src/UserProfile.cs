@@ -140,7 +140,7 @@ namespace TELTATRO.LiveHelpCommonKit
 				else if (pair.Key == "Status")
 				{
 					dt.Columns.Add(pair.Key, typeof(UserProfileStatus));
-					dt.Rows[0][pair.Key] = (UserProfileStatus)Enum.Parse(typeof(UserProfileStatus), pair.Value);
+					dt.Rows[0][pair.Key] = Enum.Parse(typeof(UserProfileStatus), pair.Value);
 				}
 				else if (pair.Key == "Username" || pair.Key == "EmailAddress" || pair.Key == "PendingEmailAddress" || pair.Key == "UILanguageOrder")
 				{
